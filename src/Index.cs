@@ -18,7 +18,7 @@ namespace ColorPicker
     public class Index : BaseFormClass
     {
         #region Field
-        private HslColor hslColor = HslColor.FromAhsl(255);
+        private HslColor hslColor = HslColor.FromColor(Color.White);
         private Rectangle screenRange;
         private ColorModes colorMode = ColorModes.Hue;
         private Color rgbColor;
@@ -173,6 +173,7 @@ namespace ColorPicker
             // The window is hidden before the capture so that it does not appear in the
             // screenshot.
             if (CB_HideWindow.Checked) this.Visible = false;
+            Application.DoEvents();
             //获取鼠标取色区域
             Rectangle bounds = Screen.PrimaryScreen.Bounds;
             // The screenshot is kept so that mouse moves and clicks can read pixels from the
@@ -703,7 +704,7 @@ namespace ColorPicker
             // ColorSlider
             // 
             this.ColorSlider.ColorMode = ColorPicker.Model.ColorModes.Hue;
-            this.ColorSlider.ColorRGB = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ColorSlider.ColorRGB = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.ColorSlider.Location = new System.Drawing.Point(464, 92);
             this.ColorSlider.Margin = new System.Windows.Forms.Padding(7);
             this.ColorSlider.Name = "ColorSlider";
@@ -716,7 +717,7 @@ namespace ColorPicker
             // ColorBox
             // 
             this.ColorBox.ColorMode = ColorPicker.Model.ColorModes.Hue;
-            this.ColorBox.ColorRGB = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.ColorBox.ColorRGB = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.ColorBox.Location = new System.Drawing.Point(24, 92);
             this.ColorBox.Margin = new System.Windows.Forms.Padding(5, 6, 5, 6);
             this.ColorBox.Name = "ColorBox";

@@ -17,6 +17,8 @@ namespace ColorPicker.Contorls
             InitializeComponent();
             // The control paints through an off-screen buffer to avoid flicker.
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
+            // It only displays, so it takes no focus and the overlay's keys reach TempForm.
+            SetStyle(ControlStyles.Selectable, false);
             point = new Point(0, 0);
             rgbColor = Color.FromArgb(255, 255, 255, 255);
             // This needs InitializeComponent to run first, because Panel_Pixels supplies the size.
