@@ -184,6 +184,8 @@ namespace ColorPicker
             // Clearing first keeps ColorInfo from being added a second time on later captures.
             TempForm.Controls.Clear();
             TempForm.Show();
+            // Mono shows a hidden overlay again at its normal size, so it is maximised once more.
+            TempForm.WindowState = FormWindowState.Maximized;
             TempForm.BackgroundImage = screenShoot;
             TempForm.Controls.Add(ColorInfo);
         }

@@ -97,6 +97,7 @@ namespace ColorPicker.Tests
                 Point at = probe.PointToScreen(new Point(probe.Width / 2, probe.Height / 2));
                 Button picker = Ui.Get<Button>(index, "Btn_ScreenPicker");
                 picker.PerformClick();
+                Ui.Raise(index.TempForm, "OnKeyDown", new KeyEventArgs(Keys.Escape));
                 picker.PerformClick();
                 Assert.False(index.Visible);
                 Assert.True(index.TempForm.Visible);
