@@ -39,7 +39,8 @@ namespace ColorPicker
             FormBorderStyle = FormBorderStyle.None,
             TopMost = true,
             BackColor = Color.White,
-            TransparencyKey = Color.White,
+            // No transparency key: the screenshot's white pixels stay opaque, so they can be picked.
+            TransparencyKey = Color.Empty,
             Width = 1,
             Height = 1,
             Cursor = Cursors.Cross
@@ -186,7 +187,8 @@ namespace ColorPicker
             TempForm.Show();
             // Mono shows a hidden overlay again at its normal size, so it is maximised once more.
             TempForm.WindowState = FormWindowState.Maximized;
-            TempForm.BackgroundImage = screenShoot;
+            // The previous capture is released once the new one replaces it.
+            using (Image lastShoot = TempForm.BackgroundImage) TempForm.BackgroundImage = screenShoot;
             TempForm.Controls.Add(ColorInfo);
         }
         #endregion
@@ -244,22 +246,22 @@ namespace ColorPicker
                             // Near the screen edge these coordinates fall outside the bitmap and
                             // GetPixel throws. The catch fills those cells black.
                             Color pixelColor = screenShoot.GetPixel(e.X - 12 + x, e.Y - 8 + y);
-                            graphics.FillRectangle(new SolidBrush(pixelColor), new Rectangle(x * 11, y * 11, 11, 11));
+                            using (SolidBrush brush = new SolidBrush(pixelColor)) graphics.FillRectangle(brush, new Rectangle(x * 11, y * 11, 11, 11));
                         }
                         catch
                         {
-                            graphics.FillRectangle(new SolidBrush(Color.Black), new Rectangle(x * 11, y * 11, 11, 11));
+                            graphics.FillRectangle(Brushes.Black, new Rectangle(x * 11, y * 11, 11, 11));
                         }
                     }
                 }
                 // Yellow 1 px outline around the centre cell. The cell starts at (12 × 11, 8 × 11)
                 // = (132, 88) and ends at 132 + 10 = 142 and 88 + 10 = 98.
-                graphics.FillRectangle(new SolidBrush(Color.Yellow), new Rectangle(132, 88, 11, 1));
-                graphics.FillRectangle(new SolidBrush(Color.Yellow), new Rectangle(132, 98, 11, 1));
-                graphics.FillRectangle(new SolidBrush(Color.Yellow), new Rectangle(132, 88, 1, 11));
-                graphics.FillRectangle(new SolidBrush(Color.Yellow), new Rectangle(142, 88, 1, 11));
+                graphics.FillRectangle(Brushes.Yellow, new Rectangle(132, 88, 11, 1));
+                graphics.FillRectangle(Brushes.Yellow, new Rectangle(132, 98, 11, 1));
+                graphics.FillRectangle(Brushes.Yellow, new Rectangle(132, 88, 1, 11));
+                graphics.FillRectangle(Brushes.Yellow, new Rectangle(142, 88, 1, 11));
             }
-            ColorInfo.Pixels = pixels;
+            using (Image lastPixels = ColorInfo.Pixels) ColorInfo.Pixels = pixels;
         }
 
         private void TempForm_Click(object sender, MouseEventArgs e)
@@ -293,10 +295,10 @@ namespace ColorPicker
                 // magnifier one pixel away from that position, and the bounds checks keep the
                 // shifted point on the primary screen.
                 WinInfo.GetCursorPos(ref point);
-                if (e.KeyCode == Keys.Up && point.Y > 0) TempForm_MouseMove(sender, new MouseEventArgs(MouseButtons.None, 0, point.X, point.Y - 1, 0));
-                else if (e.KeyCode == Keys.Down && point.Y < screenRange.Height - 1) TempForm_MouseMove(sender, new MouseEventArgs(MouseButtons.None, 0, point.X, point.Y + 1, 0));
-                else if (e.KeyCode == Keys.Left && point.X > 0) TempForm_MouseMove(sender, new MouseEventArgs(MouseButtons.None, 0, point.X - 1, point.Y, 0));
-                else if (e.KeyCode == Keys.Right && point.X < screenRange.Width - 1) TempForm_MouseMove(sender, new MouseEventArgs(MouseButtons.None, 0, point.X + 1, point.Y, 0));
+                if (e.KeyCode == Keys.Up && screenRange.Contains(point.X, point.Y - 1)) TempForm_MouseMove(sender, new MouseEventArgs(MouseButtons.None, 0, point.X, point.Y - 1, 0));
+                else if (e.KeyCode == Keys.Down && screenRange.Contains(point.X, point.Y + 1)) TempForm_MouseMove(sender, new MouseEventArgs(MouseButtons.None, 0, point.X, point.Y + 1, 0));
+                else if (e.KeyCode == Keys.Left && screenRange.Contains(point.X - 1, point.Y)) TempForm_MouseMove(sender, new MouseEventArgs(MouseButtons.None, 0, point.X - 1, point.Y, 0));
+                else if (e.KeyCode == Keys.Right && screenRange.Contains(point.X + 1, point.Y)) TempForm_MouseMove(sender, new MouseEventArgs(MouseButtons.None, 0, point.X + 1, point.Y, 0));
             }
         }
 

@@ -2,6 +2,7 @@ using ColorPicker.Contorls;
 using ColorPicker.Controls;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -161,6 +162,15 @@ namespace ColorPicker.Tests
                 Rectangle screen = Screen.PrimaryScreen.Bounds;
                 Cursor.Position = new Point(screen.Width - 1, 5);
                 Ui.Raise(index.TempForm, "OnKeyDown", new KeyEventArgs(Keys.Right));
+                Assert.Equal(new Point(0, 1), index.ColorInfo.Point);
+                // A second screen right of a narrower primary one, whose capture this is: with the
+                // cursor on the second screen, no key reads outside the capture.
+                Rectangle primary = new Rectangle(0, 0, screen.Width - 100, screen.Height);
+                typeof(Index).GetField("screenRange", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(index, primary);
+                typeof(Index).GetField("screenShoot", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(index, new Bitmap(primary.Width, primary.Height));
+                Cursor.Position = new Point(screen.Width - 50, 5);
+                foreach (Keys key in new[] { Keys.Up, Keys.Down, Keys.Left, Keys.Right })
+                    Ui.Raise(index.TempForm, "OnKeyDown", new KeyEventArgs(key));
                 Assert.Equal(new Point(0, 1), index.ColorInfo.Point);
 
                 Ui.Raise(index.TempForm, "OnKeyDown", new KeyEventArgs(Keys.Escape));
