@@ -116,18 +116,17 @@ namespace ColorPicker.Model
             luminance = max / 255d;
             saturation = max == 0 ? 0 : (max - min) / (double)max;
 
-            // This is the degrees per unit of channel difference. A gray (max == min) gets 0, so
-            // nothing divides by zero and its hue ends up 0.
-            double h = max == min ? 0 : 60d / (max - min);
+            // A gray (max == min) gets 0, so nothing divides by zero and its hue ends up 0.
+            double degreesPerUnit = max == min ? 0 : 60d / (max - min);
             // Hue is stored as a fraction of 360. For (255, 128, 0): 60 / 255 * 128 / 360 ≈
             // 0.0837. In the red sector a B above G makes the offset negative, so 360 is added to
             // keep the result in 0..1.
             if (max == color.R)
-                hue = color.G < color.B ? (360 + h * (color.G - color.B)) / 360 : (h * (color.G - color.B)) / 360;
+                hue = color.G < color.B ? (360 + degreesPerUnit * (color.G - color.B)) / 360 : (degreesPerUnit * (color.G - color.B)) / 360;
             else if (max == color.G)
-                hue = (120 + h * (color.B - color.R)) / 360;
+                hue = (120 + degreesPerUnit * (color.B - color.R)) / 360;
             else if (max == color.B)
-                hue = (240 + h * (color.R - color.G)) / 360;
+                hue = (240 + degreesPerUnit * (color.R - color.G)) / 360;
             else
                 hue = 0;
         }
@@ -137,50 +136,50 @@ namespace ColorPicker.Model
         /// <returns>RGB颜色</returns>
         private Color HslToColor()
         {
-            int hr, r, g, h;
-            // r is the largest channel and hr the smallest. fg is their spread as a fraction of
-            // 255.
-            r = Round(luminance * 255);
-            hr = Round((1 - saturation) * (luminance / 1) * 255);
-            double fg = (r - hr) / 255d;
+            int min, max, rising, falling;
+            // max is the largest channel and min the smallest. spread is their difference as a
+            // fraction of 255.
+            max = Round(luminance * 255);
+            min = Round((1 - saturation) * luminance * 255);
+            double spread = (max - min) / 255d;
 
             // There are six sectors of 1/6 each, and 1530 is 6 * 255, so within a sector the
-            // varying channel moves linearly between hr and r. For hue 0.0837 with L = 1 and S =
-            // 1: g = 0.0837 * 1530 ≈ 128, which gives back (255, 128, 0).
+            // varying channel moves linearly between min and max. For hue 0.0837 with L = 1 and
+            // S = 1: rising = 0.0837 * 1530 ≈ 128, which gives back (255, 128, 0).
             if (hue >= 0 && hue <= 0.16666666666666666)
             {
-                g = Round((hue - 0) * fg * 1530 + hr);
+                rising = Round(hue * spread * 1530 + min);
                 // Color.FromArgb throws if a component leaves 0..255. With H, S and L in 0..1,
                 // every channel stays inside that range.
-                return Color.FromArgb(alpha, r, g, hr);
+                return Color.FromArgb(alpha, max, rising, min);
             }
             // Each test relies on the earlier ones having failed, so only the upper bound is
-            // checked. A hue below 0 or above 1 falls through to black with the stored alpha.
+            // checked. A hue above 1 falls through to black with the stored alpha.
             if (hue <= 0.3333333333333333)
             {
-                // On this falling edge the channel starts at r and drops toward hr as hue grows.
-                h = Round(-((hue - 0.16666666666666666) * fg) * 1530 + r);
-                return Color.FromArgb(alpha, h, r, hr);
+                // On this falling edge the channel starts at max and drops toward min as hue grows.
+                falling = Round(-((hue - 0.16666666666666666) * spread) * 1530 + max);
+                return Color.FromArgb(alpha, falling, max, min);
             }
             if (hue <= 0.5)
             {
-                g = Round((hue - 0.3333333333333333) * fg * 1530 + hr);
-                return Color.FromArgb(alpha, hr, r, g);
+                rising = Round((hue - 0.3333333333333333) * spread * 1530 + min);
+                return Color.FromArgb(alpha, min, max, rising);
             }
             if (hue <= 0.6666666666666666)
             {
-                h = Round(-((hue - 0.5) * fg) * 1530 + r);
-                return Color.FromArgb(alpha, hr, h, r);
+                falling = Round(-((hue - 0.5) * spread) * 1530 + max);
+                return Color.FromArgb(alpha, min, falling, max);
             }
             if (hue <= 0.8333333333333334)
             {
-                g = Round((hue - 0.6666666666666666) * fg * 1530 + hr);
-                return Color.FromArgb(alpha, g, hr, r);
+                rising = Round((hue - 0.6666666666666666) * spread * 1530 + min);
+                return Color.FromArgb(alpha, rising, min, max);
             }
             if (hue <= 1)
             {
-                h = Round(-((hue - 0.8333333333333334) * fg) * 1530 + r);
-                return Color.FromArgb(alpha, r, hr, h);
+                falling = Round(-((hue - 0.8333333333333334) * spread) * 1530 + max);
+                return Color.FromArgb(alpha, max, min, falling);
             }
             return Color.FromArgb(alpha, 0, 0, 0);
         }
@@ -278,8 +277,8 @@ namespace ColorPicker.Model
         {
             if (obj is HslColor)
             {
-                HslColor slColor = (HslColor)obj;
-                if (A == slColor.A && H == slColor.H && S == slColor.S && L == slColor.L)
+                HslColor other = (HslColor)obj;
+                if (A == other.A && H == other.H && S == other.S && L == other.L)
                     return true;
             }
             return false;
