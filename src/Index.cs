@@ -31,7 +31,7 @@ namespace ColorPicker
         private bool colorInfoInCorner = true;
         /// <summary>
         /// Full-screen, borderless, topmost overlay that shows the screenshot for pixel picking. It
-        /// is created once and then shown and hidden, never closed (see ShowWindow).
+        /// is created once and then shown and hidden, never closed (see TempForm_FormClosing).
         /// </summary>
         public Form TempForm = new Form()
         {
@@ -119,7 +119,7 @@ namespace ColorPicker
             ColorBox.ColorMode = colorMode;
         }
 
-        private void RbgValueChangedHandler(object sender, EventArgs e)
+        private void RgbValueChangedHandler(object sender, EventArgs e)
         {
             if (!lockUpdates)
             {
@@ -279,7 +279,7 @@ namespace ColorPicker
             this.Visible = true;
         }
 
-        private void TempForm_KeyPress(object sender, KeyEventArgs e)
+        private void TempForm_KeyDown(object sender, KeyEventArgs e)
         {
             // Escape leaves the overlay without changing the current colour.
             if (e.KeyCode == Keys.Escape)
@@ -304,23 +304,23 @@ namespace ColorPicker
 
         private void AddListener()
         {
-            TempForm.KeyDown += TempForm_KeyPress;
+            TempForm.KeyDown += TempForm_KeyDown;
             TempForm.MouseClick += TempForm_Click;
             TempForm.MouseMove += TempForm_MouseMove;
             // Closing the overlay is intercepted so it can be hidden and reused.
-            TempForm.FormClosing += ShowWindow;
+            TempForm.FormClosing += TempForm_FormClosing;
         }
 
         private void RemoveListener()
         {
             //临时窗体的事件解绑设置
-            TempForm.KeyDown -= TempForm_KeyPress;
+            TempForm.KeyDown -= TempForm_KeyDown;
             TempForm.MouseClick -= TempForm_Click;
             TempForm.MouseMove -= TempForm_MouseMove;
-            TempForm.FormClosing -= ShowWindow;
+            TempForm.FormClosing -= TempForm_FormClosing;
         }
 
-        private void ShowWindow(object sender, FormClosingEventArgs e)
+        private void TempForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cancelling the close keeps TempForm alive, because it is a single instance that is
             // shown again on every capture.
@@ -623,7 +623,7 @@ namespace ColorPicker
             0,
             0,
             0});
-            this.Num_Red.ValueChanged += new System.EventHandler(this.RbgValueChangedHandler);
+            this.Num_Red.ValueChanged += new System.EventHandler(this.RgbValueChangedHandler);
             // 
             // Num_Blue
             // 
@@ -643,7 +643,7 @@ namespace ColorPicker
             0,
             0,
             0});
-            this.Num_Blue.ValueChanged += new System.EventHandler(this.RbgValueChangedHandler);
+            this.Num_Blue.ValueChanged += new System.EventHandler(this.RgbValueChangedHandler);
             // 
             // Num_Green
             // 
@@ -663,7 +663,7 @@ namespace ColorPicker
             0,
             0,
             0});
-            this.Num_Green.ValueChanged += new System.EventHandler(this.RbgValueChangedHandler);
+            this.Num_Green.ValueChanged += new System.EventHandler(this.RgbValueChangedHandler);
             // 
             // Num_Saturation
             // 
